@@ -291,4 +291,82 @@ namespace GeneXus.Programs {
       private SdtSDTFile_SDTFileItem AV16item ;
    }
 
+   public class prcobtenercreacioncorredor__default : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+         ,new ForEachCursor(def[1])
+         ,new ForEachCursor(def[2])
+       };
+    }
+
+    private static CursorDef[] def;
+    private void cursorDefinitions( )
+    {
+       Object[] prmP006F2;
+       prmP006F2 = new Object[] {
+       new ParDef("AV8CrearCorredorId",GXType.Int64,10,0)
+       };
+       Object[] prmP006F3;
+       prmP006F3 = new Object[] {
+       new ParDef("CrearCorredorId",GXType.Int64,10,0)
+       };
+       Object[] prmP006F4;
+       prmP006F4 = new Object[] {
+       new ParDef("CrearCorredorId",GXType.Int64,10,0)
+       };
+       def= new CursorDef[] {
+           new CursorDef("P006F2", "SELECT CrearCorredorId, CreacionCorredorFecha, CreacionCorredorCorreo, CreacionCorredorManual, CreacionCorredorTicketId FROM PCCreacionCorredor WHERE CrearCorredorId = :AV8CrearCorredorId ORDER BY CrearCorredorId  NO LOCK  OPTIMIZE FOR 1 ROW",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP006F2,1, GxCacheFrequency.OFF ,true,true )
+          ,new CursorDef("P006F3", "SELECT CrearCorredorId, CreacionCorredorSistemaId, CreacionCorredorSistemaNombre, CreacionCorredorSistemaExiste, CreacionCorredorSistemaCreacion, CreacionCorredorSistemaFechaCreacion FROM PCCreacionCorredorSistema WHERE CrearCorredorId = :CrearCorredorId ORDER BY CrearCorredorId, CreacionCorredorSistemaId  NO LOCK ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP006F3,100, GxCacheFrequency.OFF ,true,false )
+          ,new CursorDef("P006F4", "SELECT CrearCorredorId, CreacionCorredorDocumentoId, CreacionCorredorDocumentoTipo, CreacionCorredorDocumentoRuta, CreacionCorredorDocumentoS3 FROM PCCreacionCorredorDocumento WHERE CrearCorredorId = :CrearCorredorId ORDER BY CrearCorredorId, CreacionCorredorDocumentoId  NO LOCK ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP006F4,100, GxCacheFrequency.OFF ,true,false )
+       };
+    }
+
+    public void getResults( int cursor ,
+                            IFieldGetter rslt ,
+                            Object[] buf )
+    {
+       switch ( cursor )
+       {
+             case 0 :
+                ((long[]) buf[0])[0] = rslt.getLong(1);
+                ((DateTime[]) buf[1])[0] = rslt.getGXDateTime(2, true);
+                ((bool[]) buf[2])[0] = rslt.wasNull(2);
+                ((string[]) buf[3])[0] = rslt.getVarchar(3);
+                ((bool[]) buf[4])[0] = rslt.wasNull(3);
+                ((bool[]) buf[5])[0] = rslt.getBool(4);
+                ((bool[]) buf[6])[0] = rslt.wasNull(4);
+                ((long[]) buf[7])[0] = rslt.getLong(5);
+                ((bool[]) buf[8])[0] = rslt.wasNull(5);
+                return;
+             case 1 :
+                ((long[]) buf[0])[0] = rslt.getLong(1);
+                ((long[]) buf[1])[0] = rslt.getLong(2);
+                ((string[]) buf[2])[0] = rslt.getVarchar(3);
+                ((bool[]) buf[3])[0] = rslt.wasNull(3);
+                ((bool[]) buf[4])[0] = rslt.getBool(4);
+                ((bool[]) buf[5])[0] = rslt.wasNull(4);
+                ((bool[]) buf[6])[0] = rslt.getBool(5);
+                ((bool[]) buf[7])[0] = rslt.wasNull(5);
+                ((DateTime[]) buf[8])[0] = rslt.getGXDateTime(6, true);
+                ((bool[]) buf[9])[0] = rslt.wasNull(6);
+                return;
+             case 2 :
+                ((long[]) buf[0])[0] = rslt.getLong(1);
+                ((long[]) buf[1])[0] = rslt.getLong(2);
+                ((string[]) buf[2])[0] = rslt.getVarchar(3);
+                ((bool[]) buf[3])[0] = rslt.wasNull(3);
+                ((string[]) buf[4])[0] = rslt.getVarchar(4);
+                ((bool[]) buf[5])[0] = rslt.wasNull(4);
+                ((bool[]) buf[6])[0] = rslt.getBool(5);
+                ((bool[]) buf[7])[0] = rslt.wasNull(5);
+                return;
+       }
+    }
+
+ }
+
 }

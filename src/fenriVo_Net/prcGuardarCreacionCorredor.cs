@@ -556,6 +556,7 @@ namespace GeneXus.Programs {
        };
     }
 
+    private static CursorDef[] def;
     private void cursorDefinitions( )
     {
        Object[] prmP006E2;
@@ -638,6 +639,54 @@ namespace GeneXus.Programs {
           ,new CursorDef("P006E9", "SELECT COALESCE( MAX(CreacionCorredorSistemaId), 0) AS CreacionCorredorSistemaId FROM PCCreacionCorredorSistema WHERE CrearCorredorId = :AV8CrearCorredorId ORDER BY CrearCorredorId ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP006E9,1, GxCacheFrequency.OFF ,true,true )
           ,new CursorDef("P006E10", "SELECT COALESCE( MAX(CreacionCorredorDocumentoId), 0) AS CreacionCorredorDocumentoId FROM PCCreacionCorredorDocumento WHERE CrearCorredorId = :AV8CrearCorredorId ORDER BY CrearCorredorId ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP006E10,1, GxCacheFrequency.OFF ,true,true )
        };
+    }
+
+    public void getResults( int cursor ,
+                            IFieldGetter rslt ,
+                            Object[] buf )
+    {
+       switch ( cursor )
+       {
+             case 0 :
+                ((long[]) buf[0])[0] = rslt.getLong(1);
+                ((DateTime[]) buf[1])[0] = rslt.getGXDateTime(2, true);
+                ((bool[]) buf[2])[0] = rslt.wasNull(2);
+                ((string[]) buf[3])[0] = rslt.getVarchar(3);
+                ((bool[]) buf[4])[0] = rslt.wasNull(3);
+                ((bool[]) buf[5])[0] = rslt.getBool(4);
+                ((bool[]) buf[6])[0] = rslt.wasNull(4);
+                ((long[]) buf[7])[0] = rslt.getLong(5);
+                ((bool[]) buf[8])[0] = rslt.wasNull(5);
+                return;
+             case 1 :
+                ((long[]) buf[0])[0] = rslt.getLong(1);
+                ((long[]) buf[1])[0] = rslt.getLong(2);
+                ((string[]) buf[2])[0] = rslt.getVarchar(3);
+                ((bool[]) buf[3])[0] = rslt.wasNull(3);
+                ((bool[]) buf[4])[0] = rslt.getBool(4);
+                ((bool[]) buf[5])[0] = rslt.wasNull(4);
+                ((bool[]) buf[6])[0] = rslt.getBool(5);
+                ((bool[]) buf[7])[0] = rslt.wasNull(5);
+                ((DateTime[]) buf[8])[0] = rslt.getGXDateTime(6, true);
+                ((bool[]) buf[9])[0] = rslt.wasNull(6);
+                return;
+             case 2 :
+                ((long[]) buf[0])[0] = rslt.getLong(1);
+                ((long[]) buf[1])[0] = rslt.getLong(2);
+                ((string[]) buf[2])[0] = rslt.getVarchar(3);
+                ((bool[]) buf[3])[0] = rslt.wasNull(3);
+                ((string[]) buf[4])[0] = rslt.getVarchar(4);
+                ((bool[]) buf[5])[0] = rslt.wasNull(4);
+                ((bool[]) buf[6])[0] = rslt.getBool(5);
+                ((bool[]) buf[7])[0] = rslt.wasNull(5);
+                return;
+             case 7 :
+                ((long[]) buf[0])[0] = rslt.getLong(1);
+                return;
+             case 8 :
+                ((long[]) buf[0])[0] = rslt.getLong(1);
+                return;
+       }
     }
 
  }

@@ -9,13 +9,6 @@ using GeneXus.Utils;
 using GeneXus.Procedure;
 using GeneXus.Http;
 using GeneXus.Http.Server;
-using GeneXus.XML;
-using GeneXus.Web.Security;
-using GeneXus.Security.Socket;
-using GeneXus.Services;
-using GeneXus.Security.Cryptography;
-using GeneXus.Properties;
-using GeneXus.Storage;
 namespace GeneXus.Programs
 {
    public partial class preregistrocorredor : GeneXus.Http.GXWebComponent, System.Web.SessionState.IRequiresSessionState
