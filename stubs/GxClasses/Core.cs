@@ -2,6 +2,7 @@
 // written from what this project's generated files call.
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Globalization;
 using System.IO;
 using System.Threading;
@@ -17,8 +18,32 @@ namespace GeneXus.Configuration
 		{
 			string value = Environment.GetEnvironmentVariable(key);
 			if ( String.IsNullOrEmpty(value) )
-				value = System.Configuration.ConfigurationManager.AppSettings[key];
+				value = AppSettings[key];
 			return String.IsNullOrEmpty(value) ? def : value;
+		}
+
+		static NameValueCollection appSettings;
+
+		// Under the web host, web.config's; elsewhere read from the program's .config file itself, because
+		// System.Web (JSON serializer included) replaces the configuration system of a process once it is used.
+		static NameValueCollection AppSettings
+		{
+			get
+			{
+				if ( appSettings == null )
+				{
+					string file = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+					if ( HttpRuntime.AppDomainAppId != null || !File.Exists(file) )
+						return System.Configuration.ConfigurationManager.AppSettings;
+					var settings = new NameValueCollection();
+					var doc = new System.Xml.XmlDocument();
+					doc.Load(file);
+					foreach ( System.Xml.XmlElement add in doc.SelectNodes("/configuration/appSettings/add") )
+						settings[add.GetAttribute("key")] = add.GetAttribute("value");
+					appSettings = settings;
+				}
+				return appSettings;
+			}
 		}
 	}
 }

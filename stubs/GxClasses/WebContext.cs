@@ -47,8 +47,8 @@ namespace GeneXus.Application
 		StringBuilder output = new StringBuilder();
 		Dictionary<string, string> cookiesSet = new Dictionary<string, string>();
 		List<KeyValuePair<string, string>> hiddens = new List<KeyValuePair<string, string>>();
-		NameValueCollection form;
-		string query, method;
+		internal NameValueCollection form;
+		internal string query, method;
 		HttpAjaxContext ajax;
 		internal bool outputEnabled = true, jsOutputEnabled = true, clientScriptWritten;
 		internal GxEventAnswer answer;                 // not null while an event is being answered

@@ -91,6 +91,8 @@ namespace GeneXus.Http
 		public string AnswerEvent( NameValueCollection form, out int status )
 		{
 			GxContext ctx = Ctx;
+			string method = ctx.method, query = ctx.query;
+			NameValueCollection old = ctx.form;
 			ctx.SetRequest("POST", "", form);
 			try
 			{
@@ -98,29 +100,26 @@ namespace GeneXus.Http
 			}
 			finally
 			{
-				ctx.SetRequest(null, null, null);
+				ctx.SetRequest(method, query, old);
 			}
 		}
 
-		static string ErrorJson( string text )
-		{
-			return GxJson.Serialize(new Dictionary<string, object> { { "error", text } });
-		}
-
+		// The event of a POST (see /work/notes/WEB.md): restores the object of the prefix, checks the signed
+		// iparms, sets the iparms, runs the handler and answers JSON.
 		internal string AnswerEventCore( out int status )
 		{
 			GxContext ctx = Ctx;
 			string evt = cgiGet("_EventName"), prefix = cgiGet("_EventPrefix");
 			var ans = new GxEventAnswer();
 			ctx.answer = ans;
+			context.nUserReturn = 0;
+			context.wjLoc = "";
+			ctx.returnValues = null;
 			try
 			{
 				GXHttpHandler obj = prefix.Length == 0 ? this : CreateComponent(prefix);
 				if ( obj == null )
-				{
-					status = 400;
-					return ErrorJson("Unknown component " + prefix);
-				}
+					return Fail(400, "Unknown component " + prefix, out status);
 				ans.handler = obj;
 				obj.createObjects();
 				obj.initialize();
@@ -136,26 +135,9 @@ namespace GeneXus.Http
 				obj.InitializeDynEvents();
 				var m = obj.Metadata()[evt] as Dictionary<string, object>;
 				if ( m == null )
-				{
-					status = 400;
-					return ErrorJson("Unknown event " + evt);
-				}
-				foreach ( var p in Parms(m, "iparms") )
-				{
-					string fld = Str(p, "fld");
-					if ( fld.Length == 0 || !true.Equals(p.ContainsKey("hsh") ? p["hsh"] : null) )
-						continue;
-					FieldInfo f = obj.FindField(Str(p, "av"));
-					string posted = cgiGet(prefix + fld), token = f != null && f.FieldType == typeof(DateTime)
-						? obj.GetSecureSignedToken(prefix, posted.Contains(":") ? context.localUtil.CToT(posted) : context.localUtil.CToD(posted, 2), context)
-						: obj.GetSecureSignedToken(prefix, posted, context);
-					if ( token != cgiGet(prefix + "gxhash_" + fld) )
-						{
-							GXUtil.WriteLogError(obj.GetType().Name + ": signed value " + fld + " does not match (403 Forbidden)");
-							status = 403;
-							return ErrorJson("403 Forbidden");
-						}
-				}
+					return Fail(400, "Unknown event " + evt, out status);
+				if ( !obj.SignaturesMatch(prefix, m) )
+					return Fail(403, "403 Forbidden", out status);
 				foreach ( var p in Parms(m, "iparms") )
 					obj.SetParm(prefix, p);
 				if ( evt.StartsWith("VALID", StringComparison.Ordinal) )
@@ -165,17 +147,13 @@ namespace GeneXus.Http
 					if ( f != null && ctx.CgiHas(prefix + fld) )
 						obj.SetField(f, cgiGet(prefix + fld));
 				}
-				msglist msgs = context.GX_msglist;
-				int before = msgs.ItemCount;
 				string handler = Str(m, "handler");
 				MethodInfo h = FindMethod(obj.GetType(), handler);
-				if ( h == null && !handler.EndsWith("1", StringComparison.Ordinal) )
-				{
-					status = 400;
-					return ErrorJson("No handler " + handler);
-				}
-				// An oparm is answered when the handler changed it (its value before is only the default or
-				// what the browser posted).
+				if ( h == null && !handler.EndsWith("1", StringComparison.Ordinal) )	// E113U1: browser-side, no server code
+					return Fail(400, "No handler " + handler, out status);
+				msglist msgs = context.GX_msglist;
+				int before = msgs.ItemCount;
+				// An oparm is answered when the handler changed it (before, it is only the default or what was posted).
 				var oparms = new List<KeyValuePair<Dictionary<string, object>, FieldInfo>>();
 				var old = new List<string>();
 				foreach ( var p in Parms(m, "oparms") )
@@ -193,52 +171,81 @@ namespace GeneXus.Http
 				for ( int i = 0; i < oparms.Count; i++ )
 				{
 					var p = oparms[i].Key;
-					FieldInfo f = oparms[i].Value;
-					if ( ValueText(ctx, f.GetValue(obj)) == old[i] )
+					string text = ValueText(ctx, oparms[i].Value.GetValue(obj));
+					if ( text == old[i] )
 						continue;
 					if ( Str(p, "fld").Length > 0 )
-						ans.values[prefix + Str(p, "fld")] = ValueText(ctx, f.GetValue(obj));
+						ans.values[prefix + Str(p, "fld")] = text;
 					else if ( Str(p, "ctrl").Length > 0 && Str(p, "prop").Length > 0 )
-						ans.AddProp(prefix + Str(p, "ctrl"), Str(p, "prop"), ValueText(ctx, f.GetValue(obj)));
+						ans.AddProp(prefix + Str(p, "ctrl"), Str(p, "prop"), text);
 				}
-				var result = new Dictionary<string, object>();
-				result["values"] = ans.values;
-				result["props"] = ans.props;
-				var messages = new List<object>();
-				msglist now = context.GX_msglist;
-				for ( int i = (now == msgs ? before : 0) + 1; i <= now.ItemCount; i++ )
-					messages.Add(MessageJson(now.getItem(i)));
-				foreach ( var l in ans.cmpMsgs.Values )
-					if ( l != now )
-						for ( int i = 1; i <= l.ItemCount; i++ )
-							messages.Add(MessageJson(l.getItem(i)));
-				result["messages"] = messages;
-				result["components"] = ans.components;
-				result["ucmethods"] = ans.ucmethods;
-				result["refresh"] = ans.refresh;
-				if ( ans.popup != null )
-					result["popup"] = ans.popup;
-				if ( context.nUserReturn == 1 )
-					result["return"] = ctx.returnValues ?? new Object[0];
-				if ( context.WillRedirect() )
-					result["redirect"] = context.wjLoc;
 				ans.recording = false;
+				string json = Answer(ans, msgs, before);
 				obj.cleanup();
 				status = 200;
-				return GxJson.Serialize(result);
+				return json;
 			}
 			catch ( Exception e )
 			{
 				if ( e is TargetInvocationException && e.InnerException != null )
 					e = e.InnerException;
 				GXUtil.WriteLogError("Event " + evt + ": " + e);
-				status = 500;
-				return ErrorJson(e.Message);
+				return Fail(500, e.Message, out status);
 			}
 			finally
 			{
 				ctx.answer = null;
+				ctx.outputEnabled = ctx.jsOutputEnabled = true;
 			}
+		}
+
+		static string Fail( int code, string text, out int status )
+		{
+			status = code;
+			return GxJson.Serialize(new Dictionary<string, object> { { "error", text } });
+		}
+
+		// Each iparm marked hsh:true must come with the token the page signed it with (gxhash_<fld>).
+		bool SignaturesMatch( string prefix, Dictionary<string, object> m )
+		{
+			foreach ( var p in Parms(m, "iparms") )
+			{
+				string fld = Str(p, "fld");
+				if ( fld.Length == 0 || !true.Equals(p.ContainsKey("hsh") ? p["hsh"] : null) )
+					continue;
+				FieldInfo f = FindField(Str(p, "av"));
+				string posted = cgiGet(prefix + fld), token = f != null && f.FieldType == typeof(DateTime)
+					? GetSecureSignedToken(prefix, posted.Contains(":") ? context.localUtil.CToT(posted) : context.localUtil.CToD(posted, 2), context)
+					: GetSecureSignedToken(prefix, posted, context);
+				if ( token != cgiGet(prefix + "gxhash_" + fld) )
+				{
+					GXUtil.WriteLogError(GetType().Name + ": signed value " + prefix + fld + " does not match (403 Forbidden)");
+					return false;
+				}
+			}
+			return true;
+		}
+
+		string Answer( GxEventAnswer ans, msglist msgs, int before )
+		{
+			var messages = new List<object>();
+			msglist now = context.GX_msglist;
+			for ( int i = (now == msgs ? before : 0) + 1; i <= now.ItemCount; i++ )
+				messages.Add(MessageJson(now.getItem(i)));
+			foreach ( var l in ans.cmpMsgs.Values )
+				if ( l != now )
+					for ( int i = 1; i <= l.ItemCount; i++ )
+						messages.Add(MessageJson(l.getItem(i)));
+			var result = new Dictionary<string, object> {
+				{ "values", ans.values }, { "props", ans.props }, { "messages", messages }, { "components", ans.components },
+				{ "ucmethods", ans.ucmethods }, { "refresh", ans.refresh } };
+			if ( ans.popup != null )
+				result["popup"] = ans.popup;
+			if ( context.nUserReturn == 1 )
+				result["return"] = Ctx.returnValues ?? new Object[0];
+			if ( context.WillRedirect() )
+				result["redirect"] = context.wjLoc;
+			return GxJson.Serialize(result);
 		}
 
 		static Dictionary<string, object> MessageJson( msglist.Item item )
@@ -665,7 +672,7 @@ namespace GeneXus.Http
 		public string Caption = "";
 	}
 
-	// The page's <meta> items (name, content).
+	// The page's <meta> items (name, content); this stand-in's pages write their own <head>.
 	public class GXMeta
 	{
 		List<KeyValuePair<string, string>> items = new List<KeyValuePair<string, string>>();
@@ -676,15 +683,6 @@ namespace GeneXus.Http
 			items.Add(new KeyValuePair<string, string>(name, content));
 		}
 
-		public int Count { get { return items.Count; } }
-
-		public string ToHtml( )
-		{
-			var sb = new StringBuilder();
-			foreach ( var i in items )
-				sb.Append("<meta name=\"" + GxWebStd.Enc(i.Key) + "\" content=\"" + GxWebStd.Enc(i.Value) + "\"/>");
-			return sb.ToString();
-		}
 	}
 
 	// Reads the JS-like object text of setEventMetadata: unquoted keys, 'single' or "double" quoted

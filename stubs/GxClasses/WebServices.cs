@@ -19,7 +19,7 @@ namespace GeneXus.Http
 	// POST gxupload.aspx (multipart, field "file", one or more): keeps each file under the setting
 	// UploadFolder (default ../var/upload, relative to the application root) and answers
 	// [{"Name":<name without extension>,"Extension":<ext>,"File":<server path>}].
-	public class GXFileUploadHandler : IHttpHandler, IRequiresSessionState
+	public class GXFileUploadHandler : IHttpHandler
 	{
 		public bool IsReusable { get { return false; } }
 

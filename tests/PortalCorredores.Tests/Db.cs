@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using GeneXus.Application;
 using GeneXus.Data.ADO;
+using GeneXus.Utils;
 
 namespace PortalCorredores.Tests
 {
@@ -25,6 +28,12 @@ namespace PortalCorredores.Tests
 			{
 				context.CloseConnections();
 			}
+		}
+
+		// A ticket as the OTRS stand-in keeps it.
+		public static Dictionary<string, object> Ticket( int id )
+		{
+			return ((object[])GxJson.Deserialize(File.ReadAllText(Path.Combine(Var, "otrs/tickets.json")))).Cast<Dictionary<string, object>>().Single(t => (int)t["TicketID"] == id);
 		}
 
 		public static void Exec( string store, string sql )

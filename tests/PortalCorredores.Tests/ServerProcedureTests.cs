@@ -36,7 +36,7 @@ namespace PortalCorredores.Tests
 			Assert.Equal(before, File.ReadAllText(tickets));
 			new prccambiarestadoticketotrs(context).execute(1003, 2, out answer);
 			Assert.Equal("2024060310000035", answer.gxTpr_Ticketnumber);
-			var ticket = ((object[])GxJson.Deserialize(File.ReadAllText(tickets))).Cast<System.Collections.Generic.Dictionary<string, object>>().Single(t => (int)t["TicketID"] == 1003);
+			var ticket = Db.Ticket(1003);
 			Assert.Equal(2, ticket["StateID"]);
 			Assert.Equal(9, ticket["OwnerID"]);
 		}
