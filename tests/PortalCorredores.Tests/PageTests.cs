@@ -183,6 +183,9 @@ namespace PortalCorredores.Tests
 				Assert.Equal(new[] { resultado == 1 ? "Corredor creado exitosamente." : "Corredor NO creado." }, Browser.Messages(answer));
 				Assert.Equal("true", page.Fields["vSOF"]);
 			}
+			var sc3 = page.Event("'DOCREARCORREDORSC3'");
+			Assert.Equal("true", page.Fields["vCUENTASCORRIENTES"]);
+			Assert.Equal(new object[] { "" }, sc3["refresh"]);
 		}
 
 		[Fact]
