@@ -1,4 +1,4 @@
-// Stand-in for GeneXus's browser client, written from this project's callers (see /work/notes/WEB.md).
+// Stand-in for GeneXus's browser client, written from this project's callers (the event protocol is in README.md).
 // It keeps the page's hidden values and the event metadata of each object (by prefix), posts each
 // event (fetch, form-urlencoded: _EventName, _EventPrefix, GX_CMP_OBJS, the iparms) to the page's own
 // address, and applies the JSON answer: values, props, messages, components, ucmethods, popup, return.

@@ -1,7 +1,7 @@
 // Stand-in for the GeneXus runtime (GxClasses): the web object bases GXHttpHandler, GXWebComponent and
 // GXWebPanel, written from this project's callers (preregistrocorredor, wcdocumentosrequeridos,
 // wbpcrearcorredor). A GET runs the generated webExecute; a POST naming _EventName is an event, answered
-// in JSON from the event metadata that InitializeDynEvents registers (see /work/notes/WEB.md).
+// in JSON from the event metadata that InitializeDynEvents registers (see README.md, "Events with curl").
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -104,7 +104,7 @@ namespace GeneXus.Http
 			}
 		}
 
-		// The event of a POST (see /work/notes/WEB.md): restores the object of the prefix, checks the signed
+		// The event of a POST: restores the object of the prefix, checks the signed
 		// iparms, sets the iparms, runs the handler and answers JSON.
 		internal string AnswerEventCore( out int status )
 		{

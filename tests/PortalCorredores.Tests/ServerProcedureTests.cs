@@ -104,7 +104,9 @@ namespace PortalCorredores.Tests
 			new prcguardararchivos3(context).execute("76123456-7", Manual().Item(1), out respuesta);
 			Assert.Equal(0, respuesta.gxTpr_Codigo);
 			Assert.Equal("%PDF-1.4 manual", File.ReadAllText(Path.Combine(Db.Var, "s3/portal-corredores/76123456-7/manual.pdf")));
-			Assert.Contains("prcGuardarArchivoS3, " + respuesta.ToJSonString(false, true), File.ReadAllText(context.GetPhysicalPath() + "txt/logtxt.txt"));
+			string log = File.ReadAllText(context.GetPhysicalPath() + "txt/logtxt.txt");
+			Assert.Contains("prcGuardarArchivoS3, &subDirectoryInBucket: 76123456-7", log);
+			Assert.Contains("prcGuardarArchivoS3, " + respuesta.ToJSonString(false, true), log);
 		}
 	}
 }

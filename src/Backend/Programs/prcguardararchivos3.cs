@@ -80,7 +80,7 @@ namespace GeneXus.Programs {
          AV15Location = SoapParm.getlocation(context, "WS_Amazon");
          AV15Location.CancelOnError = 2;
          AV9WS_AmazonarchivosAdjuntos.Add(AV17itemWS_AmazonarchivosAdjuntos, 0);
-         new logtxt(context ).execute(  AV22Pgmname, "&subDirectoryInBucket: " + AV11subDirectoryInBucket) ;
+         new logtxt(context ).execute(  AV22Pgmname, "&subDirectoryInBucket: " + AV18subDirectory) ;
          new logtxt(context ).execute(  AV22Pgmname, "&WS_AmazonarchivosAdjuntos: " + AV9WS_AmazonarchivosAdjuntos.ToJSonString(false)) ;
          GXt_char1 = AV10bucketName;
          new prcobtenerparametro(context ).execute( "S3_PortalCorredores", "carpeta_portal", out  GXt_char1) ;
