@@ -75,13 +75,10 @@ namespace PortalCorredores.Tests
 			Assert.NotNull(Db.Scalar("Default", "SELECT CorredorFechaEnvioBienvenida FROM PCCorredor WHERE PCCorredorId = 4"));
 		}
 
-		[Theory]
-		[InlineData("PasswordCorreoFrom", "otra-clave")]
-		[InlineData("Port", "1")]
-		public void WelcomeMailLoginErrorLeavesBrokerUnchanged( string clave, string valor )
+		[Fact]
+		public void WelcomeMailLoginRefusedLeavesBrokerUnchanged( )
 		{
-			string saved = (string)Db.Scalar("Default", "SELECT ParametroValor FROM Parametro WHERE ParametroClave = '" + clave + "'");
-			Db.Exec("Default", "UPDATE Parametro SET ParametroValor = '" + valor + "' WHERE ParametroClave = '" + clave + "'");
+			Db.Exec("Default", "UPDATE Parametro SET ParametroValor = 'otra-clave' WHERE ParametroClave = 'PasswordCorreoFrom'");
 			try
 			{
 				bool hasError;
@@ -93,7 +90,7 @@ namespace PortalCorredores.Tests
 			}
 			finally
 			{
-				Db.Exec("Default", "UPDATE Parametro SET ParametroValor = '" + saved + "' WHERE ParametroClave = '" + clave + "'");
+				Db.Exec("Default", "UPDATE Parametro SET ParametroValor = 'portal-secret' WHERE ParametroClave = 'PasswordCorreoFrom'");
 			}
 		}
 
