@@ -24,7 +24,6 @@ namespace GeneXus.Http.Client
 			this.context = context;
 			Host = "";
 			BaseURL = "";
-			ErrDescription = "";
 		}
 
 		public string Host { get; set; }
@@ -32,9 +31,6 @@ namespace GeneXus.Http.Client
 		public int Timeout { get; set; }          // seconds; 0 = 30 seconds
 		public string BaseURL { get; set; }
 		public short Secure { get; set; }         // 1 = https
-		public short StatusCode { get; private set; }
-		public short ErrCode { get; private set; }  // 0 when an answer came (whatever its status), 1 when none did
-		public string ErrDescription { get; private set; }
 
 		public void AddHeader( string name, string value )
 		{
@@ -47,7 +43,7 @@ namespace GeneXus.Http.Client
 		}
 
 		// The address: scheme://Host:Port + BaseURL + url (url may also be absolute), then the host mapping.
-		public string GetUrl( string url )
+		string GetUrl( string url )
 		{
 			string full = url ?? "";
 			if ( !full.StartsWith("http://", StringComparison.OrdinalIgnoreCase) && !full.StartsWith("https://", StringComparison.OrdinalIgnoreCase) )
@@ -69,9 +65,6 @@ namespace GeneXus.Http.Client
 		public void Execute( string method, string url )
 		{
 			response = "";
-			StatusCode = 0;
-			ErrCode = 0;
-			ErrDescription = "";
 			byte[] content = body.Length > 0 ? Encoding.UTF8.GetBytes(body.ToString()) : null;
 			body.Clear();
 			try
@@ -81,15 +74,10 @@ namespace GeneXus.Http.Client
 				req.Timeout = req.ReadWriteTimeout = (Timeout > 0 ? Timeout : 30) * 1000;
 				foreach ( var h in headers )
 				{
-					switch ( h.Key.ToLowerInvariant() )
-					{
-						case "content-type": req.ContentType = h.Value; break;
-						case "accept": req.Accept = h.Value; break;
-						case "user-agent": req.UserAgent = h.Value; break;
-						case "referer": req.Referer = h.Value; break;
-						case "content-length": case "host": case "connection": break;
-						default: req.Headers[h.Key] = h.Value; break;
-					}
+					if ( String.Equals(h.Key, "Content-Type", StringComparison.OrdinalIgnoreCase) )
+						req.ContentType = h.Value;
+					else
+						req.Headers[h.Key] = h.Value;
 				}
 				if ( content != null )
 				{
@@ -108,7 +96,6 @@ namespace GeneXus.Http.Client
 				}
 				using ( resp )
 				{
-					StatusCode = (short)resp.StatusCode;
 					Encoding enc = Encoding.UTF8;
 					string type = resp.ContentType ?? "";
 					int cs = type.IndexOf("charset=", StringComparison.OrdinalIgnoreCase);
@@ -126,8 +113,7 @@ namespace GeneXus.Http.Client
 			}
 			catch ( Exception e ) when ( e is WebException || e is IOException || e is UriFormatException || e is NotSupportedException )
 			{
-				ErrCode = 1;
-				ErrDescription = e.Message;
+				GeneXus.Utils.GXUtil.WriteLogError("GxHttpClient " + method + " " + url + ": " + e.Message);
 			}
 		}
 
