@@ -59,8 +59,14 @@ namespace GeneXus.Programs {
 						GXt_SdtWS_AmazonRespuesta5 = AV46WS_AmazonRespuesta;
 						new prcguardararchivos3(context ).execute(  A24CorredorCodIdentificador,  AV7itemWS_AmazonarchivosAdjuntos, out  GXt_SdtWS_AmazonRespuesta5) ;
 						AV46WS_AmazonRespuesta = GXt_SdtWS_AmazonRespuesta5;
+						if ( AV46WS_AmazonRespuesta.gxTpr_Codigo != 0 )
+						{
+							GX_msglist.addItem(AV46WS_AmazonRespuesta.gxTpr_Mensaje);
+							if (true) return;
+						}
 						AV52GXV1 = (int)(AV52GXV1+1);
 					}
+					AV8SDTOtrosSistemas.Clear();
 					AV15itemSDTOtrosSistemas = new SdtSDTOtrosSistemas_SDTOtrosSistemasItem(context);
 					AV15itemSDTOtrosSistemas.gxTpr_Existe = true;
 					AV15itemSDTOtrosSistemas.gxTpr_Sistema = "SOF";
@@ -73,6 +79,11 @@ namespace GeneXus.Programs {
 					AV16Key = Crypto.GetEncryptionKey( );
 					new prcguardardatospreregistro(context ).execute(  A31PCCorredorId,  AV5CorredorOtrosSistemas,  AV16Key,  AV9CorredorCorreoContacto) ;
 					new prcenviarcorreobienvenida(context ).execute(  A31PCCorredorId,  AV9CorredorCorreoContacto,  AV16Key,  AV24WS_AmazonarchivosAdjuntos, out  AV6HasError, out  AV17MensajeError) ;
+					if ( AV6HasError )
+					{
+						GX_msglist.addItem(AV17MensajeError);
+						if (true) return;
+					}
 					new prccambiarestadoticketotrs(context ).execute(  AV26TicketId,  2, out  AV29SDTRespuestaUpdateTicket) ;
 					bttBtnenviarcorreo_Enabled = 0;
 					AssignProp(sPrefix, false, bttBtnenviarcorreo_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(bttBtnenviarcorreo_Enabled), 5, 0), true);

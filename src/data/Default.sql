@@ -85,3 +85,7 @@ INSERT INTO Parametro (ParametroGrupo, ParametroClave, ParametroValor) VALUES ('
 INSERT INTO Parametro (ParametroGrupo, ParametroClave, ParametroValor) VALUES ('RECUPERAR_CONTRASEÑA', 'Timeout', '30');
 INSERT INTO Parametro (ParametroGrupo, ParametroClave, ParametroValor) VALUES ('RECUPERAR_CONTRASEÑA', 'Authentication', '1');
 INSERT INTO Parametro (ParametroGrupo, ParametroClave, ParametroValor) VALUES ('RECUPERAR_CONTRASEÑA', 'Secure', '0');
+INSERT INTO Parametro (ParametroGrupo, ParametroClave, ParametroValor) VALUES ('OTRS', 'TicketGetUserLogin', 'jdoe');
+INSERT INTO Parametro (ParametroGrupo, ParametroClave, ParametroValor) VALUES ('OTRS', 'TicketGetPassword', 'PASSWORD_PLACEHOLDER');
+INSERT INTO Parametro (ParametroGrupo, ParametroClave, ParametroValor) VALUES ('OTRS', 'TicketUpdateUserLogin', 'USER_PLACEHOLDER');
+INSERT INTO Parametro (ParametroGrupo, ParametroClave, ParametroValor) VALUES ('OTRS', 'TicketUpdatePassword', 'PASSWORD_PLACEHOLDER');

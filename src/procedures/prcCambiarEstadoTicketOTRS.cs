@@ -81,10 +81,12 @@ namespace GeneXus.Programs {
             AV10httpclient.Timeout = 0;
             AV10httpclient.BaseURL = "/otrs/nph-genericinterface.pl/Webservice/ConectorRestTicket";
             AV10httpclient.Secure = 1;
-            AV12body = "{ \"Ticket\": { \"StateID\": 2, \"OwnerID\" :   9 }, \t\"Article\" : {\t\"SenderType\" : \"agent\", \"IsVisibleForCustomer\" : 1, \"From\" : \"support@helpdesk.example\", \"To\" : \"agent@brokerportal.example\",\t\"CommunicationChannel\" : \"Email\", \"CommunicationChannelID\" : 1,\t\"Subject\" : \"[PORTAL CORREDOR] Correo de bienvenida enviado \",\t\"Body\" : \"Correo de bienvenida enviado a corredor\",\t\"ContentType\" : \"text/plain; charset=ISO-8859-15\" \t} }";
+            AV12body = "{ \"Ticket\": { \"StateID\": " + StringUtil.LTrimStr( (decimal)(AV8DomEstadoTicketOTRS), 4, 0) + ", \"OwnerID\" :   9 }, \t\"Article\" : {\t\"SenderType\" : \"agent\", \"IsVisibleForCustomer\" : 1, \"From\" : \"support@helpdesk.example\", \"To\" : \"agent@brokerportal.example\",\t\"CommunicationChannel\" : \"Email\", \"CommunicationChannelID\" : 1,\t\"Subject\" : \"[PORTAL CORREDOR] Correo de bienvenida enviado \",\t\"Body\" : \"Correo de bienvenida enviado a corredor\",\t\"ContentType\" : \"text/plain; charset=ISO-8859-15\" \t} }";
             AV10httpclient.AddString(AV12body);
             AV10httpclient.AddHeader("Content-Type", "application/json");
-            AV11ws = StringUtil.Format( "/Ticket/%1?UserLogin=USER_PLACEHOLDER&Password=PASSWORD_PLACEHOLDER", StringUtil.LTrimStr( (decimal)(AV9TicketId), 10, 0), "", "", "", "", "", "", "", "");
+            new prcobtenerparametro(context ).execute(  "OTRS",  "TicketUpdateUserLogin", out  AV17UserLogin) ;
+            new prcobtenerparametro(context ).execute(  "OTRS",  "TicketUpdatePassword", out  AV18Password) ;
+            AV11ws = StringUtil.Format( "/Ticket/%1?UserLogin=%2&Password=%3", StringUtil.LTrimStr( (decimal)(AV9TicketId), 10, 0), AV17UserLogin, AV18Password, "", "", "", "", "", "");
             AV10httpclient.Execute("PATCH", AV11ws);
             new logtxt(context ).execute(  AV16Pgmname,  AV10httpclient.ToString()) ;
             AV13SDTRespuestaUpdateTicket.FromJSonString(AV10httpclient.ToString(), null);
@@ -123,6 +125,8 @@ namespace GeneXus.Programs {
       private string AV16Pgmname ;
       private string AV12body ;
       private string AV11ws ;
+      private string AV17UserLogin ;
+      private string AV18Password ;
       private SdtSDTRespuestaUpdateTicket aP2_SDTRespuestaUpdateTicket ;
       private GxHttpClient AV10httpclient ;
       private SdtSDTRespuestaUpdateTicket AV13SDTRespuestaUpdateTicket ;

@@ -147,7 +147,7 @@ namespace GeneXus.Programs {
          }
          AV11MailMessage.Subject = AV30Subject;
          AV11MailMessage.Text = AV31TextBody;
-         AV11MailMessage.HTMLText = AV31TextBody;
+         AV11MailMessage.HTMLText = AV22HtmlBody;
          AV39GXV3 = 1;
          while ( AV39GXV3 <= AV33WS_AmazonarchivosAdjuntos.Count )
          {

@@ -86,7 +86,7 @@ namespace GeneXus.Programs {
       protected void RenderHtmlOpenForm( )
       {
          context.WriteHtmlText( "<title>") ;
-         context.WriteHtmlText( Form.Caption) ;
+         context.SendWebValue( Form.Caption) ;
          context.WriteHtmlTextNl( "</title>") ;
          context.AddJavascriptSource("gxclient.js", "?"+GetCacheInvalidationToken( ), false, true);
          context.WriteHtmlTextNl( "</head>") ;

@@ -113,7 +113,7 @@ namespace GeneXus.Http.Client
 			}
 			catch ( Exception e ) when ( e is WebException || e is IOException || e is UriFormatException || e is NotSupportedException )
 			{
-				GeneXus.Utils.GXUtil.WriteLogError("GxHttpClient " + method + " " + url + ": " + e.Message);
+				GeneXus.Utils.GXUtil.WriteLogError("GxHttpClient " + method + " " + url.Split('?')[0] + ": " + e.Message);
 			}
 		}
 

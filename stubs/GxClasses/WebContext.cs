@@ -28,6 +28,7 @@ namespace GeneXus.Application
 		bool ExposeMetadata( );
 		void WriteHtmlText( string text );
 		void WriteHtmlTextNl( string text );
+		void SendWebValue( string text );
 		string GetCookie( string name );
 		string SetCookie( string name, string value, string path, DateTime expires, string domain, int secure );
 		void AddJavascriptSource( string src, string query, bool b1, bool b2 );
@@ -115,6 +116,11 @@ namespace GeneXus.Application
 		public void WriteHtmlTextNl( string text )
 		{
 			WriteHtmlText(text + "\n");
+		}
+
+		public void SendWebValue( string text )
+		{
+			WriteHtmlText(GxWebStd.Enc(text));
 		}
 
 		// A cookie set in this request is seen by GetCookie at once (the page signs with the key it just set).

@@ -134,7 +134,21 @@ namespace PortalCorredores.Tests
 			page.Event("'DOGUARDAR'");
 			page.Fields["vCORREDORCORREOCONTACTO"] = "contacto1@corredor.example";
 			page.Fields["vTICKETID"] = "1001";
-			var answer = page.Event("DVELOP_CONFIRMPANEL_BTNENVIARCORREO.CLOSE", "DVELOP_CONFIRMPANEL_BTNENVIARCORREO_Result", "Yes");
+			Func<System.Collections.Generic.Dictionary<string, object>> yes = () => page.Event("DVELOP_CONFIRMPANEL_BTNENVIARCORREO.CLOSE", "DVELOP_CONFIRMPANEL_BTNENVIARCORREO_Result", "Yes");
+			string parametros = "UPDATE Parametro SET ParametroValor = CASE ParametroClave WHEN 'carpeta_portal' THEN '{0}' ELSE '{1}' END WHERE ParametroClave IN ('carpeta_portal', 'PasswordCorreoFrom')";
+			try
+			{
+				Db.Exec("Default", string.Format(parametros, "", "portal-secret"));
+				Assert.StartsWith("WS_Amazon: ", Browser.Messages(yes()).Single());
+				Db.Exec("Default", string.Format(parametros, "portal-corredores", "otra"));
+				Assert.StartsWith("Ocurrio un error al momento del login: ", Browser.Messages(yes()).Single());
+			}
+			finally
+			{
+				Db.Exec("Default", string.Format(parametros, "portal-corredores", "portal-secret"));
+			}
+			Assert.Equal(1, Db.Ticket(1001)["StateID"]);
+			var answer = yes();
 			Assert.Empty(Browser.Messages(answer));
 			Assert.Equal("0", Browser.Prop(answer, "BTNENVIARCORREO", "Enabled"));
 			Assert.Equal("1", Browser.Prop(answer, "TABLEMENSAJE", "Visible"));
@@ -178,6 +192,7 @@ namespace PortalCorredores.Tests
 			{
 				var window = new Browser().Open((string)popup["url"]);
 				Assert.Contains("Austral Asesores en Seguros Ltda.", window.Html);
+			Assert.Contains("<title>Crear corredor en &lt;i&gt;", new Browser().Open("wbpcrearcorredor.aspx?%3Ci%3E,1,x,,N,").Html);
 				Assert.Equal(new object[] { resultado }, window.Event("'DOCONFIRMAR'")["return"]);
 				var answer = page.Event("REFRESH", "vRESULTADO", resultado.ToString());
 				Assert.Equal(new[] { resultado == 1 ? "Corredor creado exitosamente." : "Corredor NO creado." }, Browser.Messages(answer));

@@ -24,6 +24,10 @@ namespace PortalCorredores.Tests
 			Assert.Equal("Alta de corredor: Juan Perez", ticket.gxTpr_Ticket.Item(1).gxTpr_Title);
 			new prcobtenerticketotrs(context).execute(4242, out ticket);
 			Assert.Equal(0, ticket.gxTpr_Ticket.Count);
+			Db.Exec("Default", "UPDATE Parametro SET ParametroValor = '' WHERE ParametroClave = 'TicketGetPassword'");
+			new prcobtenerticketotrs(context).execute(1001, out ticket);
+			Db.Exec("Default", "UPDATE Parametro SET ParametroValor = 'PASSWORD_PLACEHOLDER' WHERE ParametroClave = 'TicketGetPassword'");
+			Assert.Equal(0, ticket.gxTpr_Ticket.Count);
 		}
 
 		[Fact]
@@ -34,10 +38,10 @@ namespace PortalCorredores.Tests
 			SdtSDTRespuestaUpdateTicket answer;
 			new prccambiarestadoticketotrs(context).execute(0, 2, out answer);
 			Assert.Equal(before, File.ReadAllText(tickets));
-			new prccambiarestadoticketotrs(context).execute(1003, 2, out answer);
+			new prccambiarestadoticketotrs(context).execute(1003, 4, out answer);
 			Assert.Equal("2024060310000035", answer.gxTpr_Ticketnumber);
 			var ticket = Db.Ticket(1003);
-			Assert.Equal(2, ticket["StateID"]);
+			Assert.Equal(4, ticket["StateID"]);
 			Assert.Equal(9, ticket["OwnerID"]);
 		}
 
@@ -68,11 +72,15 @@ namespace PortalCorredores.Tests
 			string mail = File.ReadAllText(Mails().OrderBy(f => f).Last()).Replace("=\r\n", "");
 			Assert.Equal(before + 1, Mails().Length);
 			Assert.Contains("contacto4@corredor.example", mail);
-			Assert.Contains("activarcuenta.aspx?CLAVE4", mail);
+			Assert.Contains("activarcuenta.aspx?CLAVE4", mail.Substring(mail.IndexOf("text/html")));
 			Assert.Contains("filename=manual.pdf", mail);
 			Assert.Contains(Manual().Item(1).gxTpr_Archivobase64, mail);
 			Assert.Equal(1L, Db.Scalar("Default", "SELECT CorredorEnvioBienvenida FROM PCCorredor WHERE PCCorredorId = 4"));
 			Assert.NotNull(Db.Scalar("Default", "SELECT CorredorFechaEnvioBienvenida FROM PCCorredor WHERE PCCorredorId = 4"));
+			var to = new GxSimpleCollection<string>();
+			to.Add("html@corredor.example", 0);
+			new prcenvioemailgx(context).execute("texto", "<b>html</b>", "Asunto", Manual(), to, new GxSimpleCollection<string>(), out hasError, out mensaje);
+			Assert.Contains("<b>html</b>", File.ReadAllText(Mails().OrderBy(f => f).Last()));
 		}
 
 		[Fact]

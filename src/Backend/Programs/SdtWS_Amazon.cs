@@ -82,6 +82,7 @@ namespace GeneXus.Programs {
                resp = (HttpWebResponse)e.Response;
             }
             var doc = new XmlDocument();
+            int status = (int)resp.StatusCode;
             using ( resp )
             using ( Stream s = resp.GetResponseStream() )
                doc.Load(s);
@@ -107,7 +108,7 @@ namespace GeneXus.Programs {
             else
             {
                respuesta.gxTpr_Codigo = -1;
-               respuesta.gxTpr_Mensaje = "WS_Amazon: unexpected answer (HTTP " + (int)resp.StatusCode + ")";
+               respuesta.gxTpr_Mensaje = "WS_Amazon: unexpected answer (HTTP " + status + ")";
             }
          }
          catch ( Exception e ) when ( e is WebException || e is IOException || e is XmlException || e is UriFormatException || e is NotSupportedException )

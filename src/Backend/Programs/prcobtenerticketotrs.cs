@@ -79,7 +79,9 @@ namespace GeneXus.Programs {
          AV8httpclient.BaseURL = "/otrs/nph-genericinterface.pl/Webservice/ConectorRestTicket";
          AV8httpclient.Secure = 1;
          AV8httpclient.AddHeader("Content-Type", "application/json");
-         AV10ws = StringUtil.Format( "/Ticket/%1?UserLogin=jdoe&Password=PASSWORD_PLACEHOLDER", StringUtil.LTrimStr( (decimal)(AV9TicketId), 10, 0), "", "", "", "", "", "", "", "");
+         new prcobtenerparametro(context ).execute(  "OTRS",  "TicketGetUserLogin", out  AV15UserLogin) ;
+         new prcobtenerparametro(context ).execute(  "OTRS",  "TicketGetPassword", out  AV16Password) ;
+         AV10ws = StringUtil.Format( "/Ticket/%1?UserLogin=%2&Password=%3", StringUtil.LTrimStr( (decimal)(AV9TicketId), 10, 0), AV15UserLogin, AV16Password, "", "", "", "", "", "");
          AV8httpclient.Execute("GET", AV10ws);
          new logtxt(context ).execute(  AV14Pgmname, AV8httpclient.ToString()) ;
          AV11SDTTicket.FromJSonString(AV8httpclient.ToString(), null);
@@ -113,6 +115,8 @@ namespace GeneXus.Programs {
       private long AV9TicketId ;
       private string AV14Pgmname ;
       private string AV10ws ;
+      private string AV15UserLogin ;
+      private string AV16Password ;
       private SdtSDTTicket aP1_SDTTicket ;
       private GeneXus.Http.Client.GxHttpClient AV8httpclient ;
       private SdtSDTTicket AV11SDTTicket ;

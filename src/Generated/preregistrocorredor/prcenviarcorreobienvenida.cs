@@ -122,7 +122,7 @@ public class prcenviarcorreobienvenida : GXProcedure
 		new prcobtenerparametro(context ).execute(  "RECUPERAR_CONTRASEÑA",  "CORREO_BIENVENIDA", out  GXt_char2) ;
 		AV23Body = GXt_char2;
 		AV15TextBody = StringUtil.Format( AV23Body, AV12url, "", "", "", "", "", "", "", "");
-		AV17HtmlBody = AV16Subject;
+		AV17HtmlBody = AV15TextBody;
 		AV20MensajeError = "";
 		new prcenvioemailgx(context).execute(  AV15TextBody,  AV17HtmlBody,  AV16Subject,  AV18WS_AmazonarchivosAdjuntos,  AV13CollectionDestinoCorreos,  AV14CollectionDestinoCorreosCCs, out  AV19HasError, out  AV20MensajeError) ;
 		if ( ! AV19HasError )
