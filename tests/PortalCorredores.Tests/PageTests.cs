@@ -188,11 +188,11 @@ namespace PortalCorredores.Tests
 			Assert.Equal(new[] { "Corredor NO vigente en SOF" }, Browser.Messages(page.Event("'DOVALIDARSOF'")));
 			var popup = (System.Collections.Generic.Dictionary<string, object>)page.Event("'DOCREARCORREDORSOF'")["popup"];
 			Assert.Equal(new object[] { "AV45Resultado" }, popup["returns"]);
+			Assert.Contains("<title>Crear corredor en &lt;i&gt;", new Browser().Open("wbpcrearcorredor.aspx?%3Ci%3E,1,x,,N,").Html);
 			foreach ( int resultado in new[] { 1, -1 } )
 			{
 				var window = new Browser().Open((string)popup["url"]);
 				Assert.Contains("Austral Asesores en Seguros Ltda.", window.Html);
-			Assert.Contains("<title>Crear corredor en &lt;i&gt;", new Browser().Open("wbpcrearcorredor.aspx?%3Ci%3E,1,x,,N,").Html);
 				Assert.Equal(new object[] { resultado }, window.Event("'DOCONFIRMAR'")["return"]);
 				var answer = page.Event("REFRESH", "vRESULTADO", resultado.ToString());
 				Assert.Equal(new[] { resultado == 1 ? "Corredor creado exitosamente." : "Corredor NO creado." }, Browser.Messages(answer));
