@@ -115,7 +115,6 @@ namespace GeneXus.Programs {
          AV15Location = new GeneXus.Utils.GxLocation();
          AV9WS_AmazonarchivosAdjuntos = new GXBaseCollection<SdtWS_AmazonarchivosAdjuntos>( context, "archivosAdjuntos", "http://tempuri.org/");
          AV22Pgmname = "";
-         AV11subDirectoryInBucket = "";
          AV10bucketName = "";
          AV12awsAccessKeyId = "";
          AV13awsSecretAccessKey = "";
@@ -129,7 +128,6 @@ namespace GeneXus.Programs {
       private GeneXus.Utils.GxLocation AV15Location ;
       private GXBaseCollection<SdtWS_AmazonarchivosAdjuntos> AV9WS_AmazonarchivosAdjuntos ;
       private string AV22Pgmname ;
-      private string AV11subDirectoryInBucket ;
       private string AV10bucketName ;
       private string AV12awsAccessKeyId ;
       private string AV13awsSecretAccessKey ;
