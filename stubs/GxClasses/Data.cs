@@ -240,18 +240,18 @@ namespace GeneXus.Data.NTier
 			cursors = helper.getCursors() ?? new ICursor[0];
 		}
 
-		Cursor C( int cursor ) { return (Cursor)cursors[cursor]; }
+		Cursor CursorAt( int cursor ) { return (Cursor)cursors[cursor]; }
 
 		public void execute( int cursor, Object[] parms )
 		{
 			if ( ds == null )
 				ds = (GxDataStore)context.GetDataStore(helper.getDataStoreName());
 			Object[] buf = cursor < buffers.Length && buffers[cursor] != null ? buffers[cursor] : new Object[0];
-			C(cursor).Execute(ds, helper, cursor, parms ?? new Object[0], buf);
+			CursorAt(cursor).Execute(ds, helper, cursor, parms ?? new Object[0], buf);
 		}
 
-		public void readNext( int cursor ) { C(cursor).ReadNext(); }
-		public int getStatus( int cursor ) { return C(cursor).Status; }
-		public void close( int cursor ) { C(cursor).Close(); }
+		public void readNext( int cursor ) { CursorAt(cursor).ReadNext(); }
+		public int getStatus( int cursor ) { return CursorAt(cursor).Status; }
+		public void close( int cursor ) { CursorAt(cursor).Close(); }
 	}
 }
