@@ -71,7 +71,7 @@ namespace PortalCorredores.Tests
 			page.Event("MANUAL.UPLOADCOMPLETE", "vUPLOADEDFILES", page.Upload("manual.pdf", Pdf));
 		}
 
-		static object UploadDocument( Browser page, string tipo )
+		static System.Collections.Generic.Dictionary<string, object> UploadDocument( Browser page, string tipo )
 		{
 			return page.Event("UCDOCUMENTOSREQUERIDOS.UPLOADCOMPLETE", "vUPLOADEDFILESDOC", page.Upload(tipo + ".pdf", Pdf), "vDOCUMENTOSREQUERIDOS", tipo);
 		}
@@ -90,7 +90,7 @@ namespace PortalCorredores.Tests
 		public void DocumentUploadedJoinsTheList( )
 		{
 			Browser page = Page(1);
-			var answer = (System.Collections.Generic.Dictionary<string, object>)UploadDocument(page, "RC");
+			var answer = UploadDocument(page, "RC");
 			string list = (string)((System.Collections.Generic.Dictionary<string, object>)answer["components"])["gxHTMLWrpW0097"];
 			Assert.Contains("Poliza RC", list);
 			Assert.Contains("RC.pdf", list);
